@@ -52,4 +52,12 @@ namespace SilverlightApplication1.Web {
         }
         #endregion
     }
+    public class Product {
+        public int ProductID { get; set; }
+        public string Name { get; set; }
+    }
+    public class ProductSubcategory {
+        public int ProductSubcategoryID { get; set; }
+        public string Name { get; set; }
+    }
 }
