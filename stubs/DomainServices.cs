@@ -1,14 +1,14 @@
-// Stand-in for WCF RIA Services, which no registry serves.
+// Stand-in for WCF RIA Services.
 namespace System.ServiceModel.DomainServices.Hosting {
     public class EnableClientAccessAttribute : Attribute {
     }
 }
 namespace System.ServiceModel.DomainServices.Server {
-    public abstract class DomainService {
+    public class DomainService {
     }
 }
 namespace System.ServiceModel.DomainServices.EntityFramework {
-    public abstract class LinqToEntitiesDomainService<TContext> : Server.DomainService where TContext : new() {
+    public class LinqToEntitiesDomainService<TContext> : Server.DomainService where TContext : new() {
         protected TContext ObjectContext { get; } = new TContext();
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Entity Framework 4 over SQLite: Mono's System.Data.Entity loads no model.
+// Stand-in for Entity Framework 4, over SQLite: Mono's own loads no model.
 namespace System.Data.EntityClient {
     public class EntityConnection {
         public EntityConnection(string connectionString) {
@@ -11,7 +11,6 @@ namespace System.Data.EntityClient {
 namespace System.Data.Objects {
     using System.Collections.Generic;
     using System.Configuration;
-    using System.Data.EntityClient;
     using System.Linq;
     using Dapper;
     using Mono.Data.Sqlite;
@@ -26,37 +25,33 @@ namespace System.Data.Objects {
     }
 
     public class ObjectContext {
-        private readonly List<(string, object)> inserts = new List<(string, object)>();
-        private readonly string connectionString;
+        private List<(string, object)> inserts = new List<(string, object)>();
+        private SqliteConnection connection;
 
         public ObjectContext(string connectionString, string defaultContainerName) {
-            this.connectionString = connectionString.StartsWith("name=")
+            this.connection = new SqliteConnection(connectionString.StartsWith("name=")
                 ? ConfigurationManager.ConnectionStrings[connectionString.Substring(5)].ConnectionString
-                : connectionString;
+                : connectionString);
         }
 
-        public ObjectContext(EntityConnection connection, string defaultContainerName)
+        public ObjectContext(EntityClient.EntityConnection connection, string defaultContainerName)
             : this(connection.ConnectionString, defaultContainerName) {
         }
 
         public ObjectContextOptions ContextOptions { get; } = new ObjectContextOptions();
 
         public ObjectSet<TEntity> CreateObjectSet<TEntity>(string entitySetName) {
-            return new ObjectSet<TEntity>(new SqliteConnection(this.connectionString)
-                .Query<TEntity>("SELECT * FROM " + entitySetName, buffered: false));
+            return new ObjectSet<TEntity>(this.connection.Query<TEntity>("SELECT * FROM " + entitySetName, buffered: false));
         }
 
         public void AddObject(string entitySetName, object entity) {
-            var names = entity.GetType().GetProperties().Select(property => property.Name);
+            var names = entity.GetType().GetProperties().Select(p => p.Name);
             this.inserts.Add(("INSERT INTO " + entitySetName + " (" + string.Join(", ", names)
                 + ") VALUES (@" + string.Join(", @", names) + ")", entity));
         }
 
         public int SaveChanges() {
-            int count = this.inserts.Sum(
-                insert => new SqliteConnection(this.connectionString).Execute(insert.Item1, insert.Item2));
-            this.inserts.Clear();
-            return count;
+            return this.inserts.RemoveAll(insert => this.connection.Execute(insert.Item1, insert.Item2) == 1);
         }
     }
 }

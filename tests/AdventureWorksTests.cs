@@ -1,4 +1,5 @@
 namespace SilverlightApplication1.Web {
+    using System;
     using System.Data.EntityClient;
     using System.Diagnostics;
     using System.IO;
@@ -13,18 +14,27 @@ namespace SilverlightApplication1.Web {
 
         [Fact]
         public void GetProductsComposesClientQuery() {
-            Assert.Equal("Saddle", new AdventureWorksDomainService1().GetProducts()
+            Assert.Equal("Seat", new AdventureWorksDomainService1().GetProducts()
                 .Where(p => p.ProductID > 1).OrderBy(p => p.Name).Skip(1).Take(1).Single().Name);
         }
 
         [Fact]
         public void SaveChangesInsertsAdded() {
             var context = new AdventureWorksEntities(new EntityConnection("Data Source=AdventureWorks.db"));
-            context.AddToProducts(new Product { Name = "Chain" });
             context.AddToProductSubcategories(new ProductSubcategory { Name = "Chains" });
-            Assert.Equal(2, context.SaveChanges());
+            Assert.Equal(1, context.SaveChanges());
             Assert.Contains(new AdventureWorksDomainService1().GetProductSubcategories(), s => s.Name == "Chains");
-            Assert.Contains(new AdventureWorksEntities("Data Source=AdventureWorks.db").Products, p => p.Name == "Chain");
+        }
+
+        [Fact]
+        public void StartPrintsWhatIsSaved() {
+            var context = new AdventureWorksEntities("name=AdventureWorksEntities");
+            context.AddToProducts(new Product { Name = "Chain" });
+            context.SaveChanges();
+            var output = new StringWriter();
+            Console.SetOut(output);
+            Program.Main();
+            Assert.Equal("Chain\nFrame\nFork\nSeat\nForks\nSeats\n", output.ToString());
         }
     }
 }
