@@ -24,7 +24,7 @@ namespace SilverlightApplication1.Web {
             get {
                 // Creates the object set once on first access and reuses it for the lifetime of
                 // this context.
-                if ((this._Products == null)) {
+                if (this._Products == null) {
                     this._Products = base.CreateObjectSet<Product>("Products");
                 }
                 return this._Products;
@@ -33,7 +33,7 @@ namespace SilverlightApplication1.Web {
         private ObjectSet<Product> _Products;
         public ObjectSet<ProductSubcategory> ProductSubcategories {
             get {
-                if ((this._ProductSubcategories == null)) {
+                if (this._ProductSubcategories == null) {
                     this._ProductSubcategories = base.CreateObjectSet<ProductSubcategory>("ProductSubcategories");
                 }
                 return this._ProductSubcategories;
